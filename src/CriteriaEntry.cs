@@ -1,0 +1,42 @@
+/*
+ * Holds one tag selection criterion. initWithRFMemType copies the memory type, hex mask, start
+ * position, mask bit length and action into the entry's properties, and
+ * SelectionCriterias2.MakeCriteria calls it only after validating them.
+ */
+using System;
+using Windows.Devices.Bluetooth;
+using Windows.Devices.Bluetooth.Rfcomm;
+using Cydevik.Rfid.WinRTCom.Cpp;
+using Windows.UI.Xaml;
+
+namespace Cydevik.Rfid.WinRTCom.CS
+{
+    internal sealed partial class CriteriaEntry : ICriteriaClass
+    {
+        #region Constructor
+
+        private int _startposbyte = 0;
+
+        public CriteriaEntry()
+        {
+
+        }
+
+        #endregion
+
+        #region Methods
+
+        public void initWithRFMemType(int memtype, string mask, int startposbyte, int masklengthbit, int actiontype)
+        {
+            this.MemType = memtype;
+            this.Mask = mask;
+            this.StartPosByte = startposbyte;
+            this.MaskLengthBit = masklengthbit;
+            this.ActionType = actiontype;
+            // Each mask character counts as four bits, so the mask "30F1" gives 16.
+            this.Bitcnt = System.Convert.ToSByte(mask.Length * 4);
+        }
+        #endregion
+    }
+
+}
