@@ -4,10 +4,8 @@
  * SelectionCriterias2.MakeCriteria calls it only after validating them.
  */
 using System;
-using Windows.Devices.Bluetooth;
 using Windows.Devices.Bluetooth.Rfcomm;
 using Cydevik.Rfid.WinRTCom.Cpp;
-using Windows.UI.Xaml;
 
 namespace Cydevik.Rfid.WinRTCom.CS
 {
@@ -21,6 +19,17 @@ namespace Cydevik.Rfid.WinRTCom.CS
         {
 
         }
+
+        #endregion
+
+        #region Properties
+
+        public int MemType { get; set; }
+        public string Mask { get; set; }
+        public int StartPosByte { get; set; }
+        public int MaskLengthBit { get; set; }
+        public int ActionType { get; set; }
+        public sbyte Bitcnt { get; set; }
 
         #endregion
 

@@ -1,6 +1,6 @@
 /*
  * Exposes the handheld reader as a Windows Runtime class by handing every call to the single
- * RfidReader held in _RfidReader, returning its int, string or IAsyncOperation result as is.
+ * RfidReaderWrapper held in _RfidReader, returning its int, string or IAsyncOperation result as is.
  * Initialize creates that reader, and every other member here reads _RfidReader, so Initialize has
  * to run before any of them. Many settings come as a pair: a blocking form that returns an int,
  * and an Async form whose operation the caller awaits so that completion or failure shows up at
@@ -21,6 +21,13 @@ namespace Cydevik.Rfid.WinRTCom.CS
     /// </summary>
     public sealed partial class RfidReaderCs : IRfidReaderCsClass
     {
+        #region Define
+        /// <summary>
+        /// Reader that Initialize creates; every other member hands its call to it.
+        /// </summary>
+        private RfidReaderWrapper _RfidReader;
+        #endregion
+
         #region Constructor
         /// <summary>
         /// Constructor
@@ -39,7 +46,8 @@ namespace Cydevik.Rfid.WinRTCom.CS
             // Assigns a new reader on each call, and every later call uses whichever instance was
             // assigned last. This method does not close or disconnect a previous instance, so call
             // RF_Close and BT_Disconnect before re-initializing while a link is open.
-            _RfidReader = new RfidReader();
+            _RfidReader = new RfidReaderWrapper();
+            _RfidReader.Initialize();
         }
         #endregion
 

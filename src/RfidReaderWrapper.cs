@@ -9,10 +9,8 @@
  */
 using System;
 using Windows.Foundation;
-using Windows.Foundation.Collections;
 using Windows.UI.Core;
 using Windows.Storage;
-using Windows.System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Cydevik.Rfid.WinRTCom.Cpp;

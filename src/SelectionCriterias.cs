@@ -11,6 +11,13 @@ namespace Cydevik.Rfid.WinRTCom.CS
     /// </summary>
     public sealed partial class SelectionCriterias : ISelectionCriteriasClass
     {
+        #region Define
+        /// <summary>
+        /// The criteria collection that Clear empties and Count reports on.
+        /// </summary>
+        private SelectionCriterias2 _SelectionCriteria = new SelectionCriterias2();
+        #endregion
+
         #region Constructor
         /// <summary>
         /// Constructor
@@ -38,9 +45,7 @@ namespace Cydevik.Rfid.WinRTCom.CS
         /// <returns>Number of Selection Criterias</returns>
         public int Count()
         {
-            // Reads the NumberOfCriteria property instead of counting entries, so it reports
-            // whatever value the held object keeps.
-            return _SelectionCriteria.NumberOfCriteria;
+            return _SelectionCriteria.Count();
         }
         #endregion
         #endregion

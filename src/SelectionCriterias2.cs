@@ -6,7 +6,6 @@
  */
 using System;
 using System.Collections.Generic;
-using Windows.Storage;
 using System.Collections.ObjectModel;
 using Cydevik.Rfid.WinRTCom.Cpp;
 

@@ -1,5 +1,6 @@
 /*
- * Empty sealed implementation of IRfidOemConfigResultArgsClass; constructing it sets no state.
+ * Sealed implementation of IRfidOemConfigResultArgsClass; holds the OEM config address and the
+ * value read from it.
  */
 using Cydevik.Rfid.WinRTCom.Cpp;
 
@@ -7,6 +8,9 @@ namespace Cydevik.Rfid.WinRTCom.CS.Event
 {
     internal sealed class RfidOemConfigResultArgs : IRfidOemConfigResultArgsClass
     {
+        public int address;
+        public int value;
+
         public RfidOemConfigResultArgs()
         {
         }

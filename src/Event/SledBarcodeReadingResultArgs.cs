@@ -1,6 +1,6 @@
 /*
- * Empty sealed implementation of ISledBarcodeReadingResultArgsClass; constructing it sets no
- * state.
+ * Sealed implementation of ISledBarcodeReadingResultArgsClass; holds the symbology and the data
+ * of one barcode reading.
  */
 using Cydevik.Rfid.WinRTCom.Cpp;
 
@@ -8,6 +8,9 @@ namespace Cydevik.Rfid.WinRTCom.CS.Event
 {
     internal sealed class SledBarcodeReadingResultArgs : ISledBarcodeReadingResultArgsClass
     {
+        public BarcodeSymbology type;
+        public string data;
+
         public SledBarcodeReadingResultArgs()
         {
         }

@@ -1,5 +1,6 @@
 /*
- * Empty sealed implementation of ISledConnectionStatusArgsClass; constructing it sets no state.
+ * Sealed implementation of ISledConnectionStatusArgsClass; holds the connection state and its
+ * message.
  */
 using Cydevik.Rfid.WinRTCom.Cpp;
 
@@ -7,6 +8,9 @@ namespace Cydevik.Rfid.WinRTCom.CS.Event
 {
     internal sealed class SledConnectionStatusArgs : ISledConnectionStatusArgsClass
     {
+        public ConnectionState status;
+        public string message;
+
         public SledConnectionStatusArgs()
         {
         }

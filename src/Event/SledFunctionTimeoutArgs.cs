@@ -1,5 +1,6 @@
 /*
- * Empty sealed implementation of ISledFunctionTimeoutArgsClass; constructing it sets no state.
+ * Sealed implementation of ISledFunctionTimeoutArgsClass; holds the state and message of a timed
+ * out function.
  */
 using Cydevik.Rfid.WinRTCom.Cpp;
 
@@ -7,6 +8,9 @@ namespace Cydevik.Rfid.WinRTCom.CS.Event
 {
     internal sealed class SledFunctionTimeoutArgs : ISledFunctionTimeoutArgsClass
     {
+        public int state;
+        public string message;
+
         public SledFunctionTimeoutArgs()
         {
         }

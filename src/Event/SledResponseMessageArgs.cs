@@ -1,5 +1,6 @@
 /*
- * Empty sealed implementation of ISledResponseMessageArgsClass; constructing it sets no state.
+ * Sealed implementation of ISledResponseMessageArgsClass; holds the message type, its data and
+ * its two arguments.
  */
 using Cydevik.Rfid.WinRTCom.Cpp;
 
@@ -7,6 +8,11 @@ namespace Cydevik.Rfid.WinRTCom.CS.Event
 {
     internal sealed class SledResponseMessageArgs : ISledResponseMessageArgsClass
     {
+        public int msgtype;
+        public string data;
+        public int arg1;
+        public int arg2;
+
         public SledResponseMessageArgs()
         {
         }

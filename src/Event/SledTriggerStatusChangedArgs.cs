@@ -1,6 +1,6 @@
 /*
- * Empty sealed implementation of ISledTriggerStatusChangedArgsClass; constructing it sets no
- * state.
+ * Sealed implementation of ISledTriggerStatusChangedArgsClass; holds the trigger key state and
+ * the scan mode.
  */
 using Cydevik.Rfid.WinRTCom.Cpp;
 
@@ -8,6 +8,9 @@ namespace Cydevik.Rfid.WinRTCom.CS.Event
 {
     internal sealed class SledTriggerStatusChangedArgs : ISledTriggerStatusChangedArgsClass
     {
+        public KeyState status;
+        public ScanSource mode;
+
         public SledTriggerStatusChangedArgs()
         {
         }

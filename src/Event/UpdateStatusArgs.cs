@@ -1,5 +1,6 @@
 /*
- * Empty sealed implementation of IUpdateStatusArgsClass; construction sets no state.
+ * Sealed implementation of IUpdateStatusArgsClass; holds the update status, its message and the
+ * progress value.
  */
 using Cydevik.Rfid.WinRTCom.Cpp;
 
@@ -7,6 +8,10 @@ namespace Cydevik.Rfid.WinRTCom.CS.Event
 {
     internal sealed class UpdateStatusArgs : IUpdateStatusArgsClass
     {
+        public SledStatusCode status;
+        public string message;
+        public int value;
+
         public UpdateStatusArgs()
         {
         }
