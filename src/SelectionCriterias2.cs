@@ -116,7 +116,9 @@ namespace Cydevik.Rfid.WinRTCom.CS
                 return CriteriaResult.MASK_ERROR;
             }
 
-            if (selectStartPosByte < 0 && selectStartPosByte > (64 - mask.Length))
+            // A negative start is rejected in either mode. The upper bound counts mask characters,
+            // so it holds only for a Relative start; an Absolute start is already in bits.
+            if (selectStartPosByte < 0 || (Mode == 1 && selectStartPosByte > (64 - mask.Length)))
             {
                 return CriteriaResult.START_POS_ERROR;
             }
