@@ -998,12 +998,12 @@ namespace Cydevik.Rfid.WinRTCom.CS
 			return readCpp.RF_GetContinueMode();
 		}
 		/// <summary>
-		/// Casts to int before Convert.ToBoolean, which gives the same result as converting the
-		/// enum directly: zero means false and any other value true.
+		/// Convert.ToBoolean goes through the enum's underlying number: zero means false and any
+		/// other value true.
 		/// </summary>
 		public int RF_SetContinueMode(ToggleSetting mode)
 		{
-			return readCpp.RF_SetContinueMode(Convert.ToBoolean((int)mode));
+			return readCpp.RF_SetContinueMode(Convert.ToBoolean(mode));
 		}
 
 		public int RF_SetBaudrate(int nMode)
@@ -1033,14 +1033,14 @@ namespace Cydevik.Rfid.WinRTCom.CS
                     Cydevik.Rfid.WinRTCom.Cpp.Static_Lib.RFSelectParameter[] param = new Cydevik.Rfid.WinRTCom.Cpp.Static_Lib.RFSelectParameter[length];
 					for (int i = 0; i < length; i++)
 					{
-						// Bank and action go over as the enums' underlying numbers. StartPosByte
+						// Bank and action go over as the numbers the entry holds. StartPosByte
 						// lands in bitptr and MaskLengthBit in bitcnt, the same fields
 						// RF_GetSelection reads back.
-						param[i].bank   = (int)(_criterias[i].MemType);
+						param[i].bank   = _criterias[i].MemType;
 						param[i].mask   = _criterias[i].Mask;
 						param[i].bitptr = _criterias[i].StartPosByte;
 						param[i].bitcnt = _criterias[i].MaskLengthBit;
-						param[i].action = (int)_criterias[i].ActionType;
+						param[i].action = _criterias[i].ActionType;
 					}
 					return readCpp.RF_SetSelection(param);
 				}
