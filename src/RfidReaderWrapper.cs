@@ -476,8 +476,8 @@ namespace Cydevik.Rfid.WinRTCom.CS
         /// </summary>
         void readCpp_InventoryStop(int _data)
         {
-            ReaderStatus rr = (ReaderStatus)Enum.ToObject(typeof(ReaderStatus), _data);
-            OnInventoryStop(rr);
+            ReaderStatus status = (ReaderStatus)Enum.ToObject(typeof(ReaderStatus), _data);
+            OnInventoryStop(status);
         }
 
         /// <summary>
@@ -508,12 +508,11 @@ namespace Cydevik.Rfid.WinRTCom.CS
             OnSledModeChanged(mode);
         }
         /// <summary>
-        /// Maps the native bool to ConnectionState by number, true to 1 and false to 0. The enum's
-        /// members with those two values must keep them for the mapping to stay correct.
+        /// Maps the native bool to ConnectionState, true to Connected and false to Disconnected.
         /// </summary>
         void rfidReaderCpp_ConnectionStatusChanged(bool _status, String _message)
         {
-            ConnectionState status = (ConnectionState)((_status == true) ? 1 : 0);
+            ConnectionState status = _status ? ConnectionState.Connected : ConnectionState.Disconnected;
 
             Event.SledConnectionStatusArgs args = new Event.SledConnectionStatusArgs();
 
@@ -522,12 +521,12 @@ namespace Cydevik.Rfid.WinRTCom.CS
             OnConnectionStatusChanged(args);
         }
         /// <summary>
-        /// Same true-to-1 and false-to-0 mapping as the general connection callback, but it raises
+        /// Same true-to-Connected mapping as the general connection callback, but it raises
         /// SledConnectionStatusChanged instead.
         /// </summary>
         void readCpp_SledConnectionStatusChanged(bool _status, String _message)
         {
-            ConnectionState status = (ConnectionState)((_status == true) ? 1 : 0);
+            ConnectionState status = _status ? ConnectionState.Connected : ConnectionState.Disconnected;
 
             Event.SledConnectionStatusArgs args = new Event.SledConnectionStatusArgs();
 
@@ -537,14 +536,14 @@ namespace Cydevik.Rfid.WinRTCom.CS
         }
 
         /// <summary>
-        /// Collapses both raw values to two states. Status 0 gives KeyState 0, and any other value,
-        /// such as 2 or -1, gives 1. Mode is folded the same way, so mode 3 would reach trigger
-        /// handlers as ScanSource 1.
+        /// Collapses both raw values to two states. Status 0 gives KeyState.Pressed, and any other
+        /// value, such as 2 or -1, gives Released. Mode is folded the same way, so mode 3 would
+        /// reach trigger handlers as ScanSource.Barcode.
         /// </summary>
         void rfidReaderCpp_TriggerStatusChanged(int _status, int _mode)
         {
-            KeyState status = (KeyState)((_status == 0) ? 0 : 1);
-            ScanSource mode = (ScanSource)(( _mode == 0) ? 0 : 1);
+            KeyState status = (_status == 0) ? KeyState.Pressed : KeyState.Released;
+            ScanSource mode = (_mode == 0) ? ScanSource.Rfid : ScanSource.Barcode;
 
             Event.SledTriggerStatusChangedArgs args = new Event.SledTriggerStatusChangedArgs();
 
