@@ -25,7 +25,7 @@ namespace Cydevik.Rfid.WinRTCom.CS
 
     /// <summary>
     /// MakeCriteria accepts 0 through 7, the full range declared here. ActionType in
-    /// SledEnumBackup.cs repeats these names and numbers, so a cast between the two keeps the
+    /// ActionType.cs repeats these names and numbers, so a cast between the two keeps the
     /// value.
     /// </summary>
     internal enum SelectionActionType
